@@ -24,12 +24,12 @@ namespace Cookies.Android
                 return;
 
             var collection = new CookieCollection();
-            foreach (var kvp in cookie.Split('&'))
+            foreach (var kvp in cookie.Split("; "))
             {
                 var split = kvp.Split('=');
                 if (split[0].Contains(":"))
                     split[0] = split[0].Substring(0, split[0].IndexOf(":"));
-                collection.Add(new Cookie { Name = split[0], Value = split[1] });
+                collection.Add(new Cookie { Name = split[0], Value = string.Join("=", split[1..]) });
             }
             var args = new CookieNavigatedEventArgs { Cookies = new CookieCollection(), Url = url };
             foreach (Cookie c in collection)
